@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class JanLogger : MonoBehaviour {
+
+
+	void OnUpdate () {
+	
+	print("jan");
+		
+	}
+}

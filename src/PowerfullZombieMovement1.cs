@@ -1,0 +1,265 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class PowerfullZombieMovement1 : MonoBehaviour {
+	public Transform target;
+	public float dist; //target dist from us
+	public float step; //step
+	public float speed=2;//speed
+	public float speed1=2;//speed
+	public int PlayerKillDist=4;
+	public int killAnimation=3;//kill animation number
+	public int ZombieAnimationNo=2;
+	public int ZombieAnimationNo1=2;
+	public int DieChances=1;//chances to die with one hit
+	public float delay=0;
+	public int ZombieAnimationafterDamage=1;
+	public int  ZombieAnimationPause=9;
+	public bool ComeToTarget=true;
+	public float killdelay = 3;
+	public bool FollowTargetBool=false;
+	public Vector3 ZombiePosition;
+	public int HealthDecreaseValue=5;
+	[System.NonSerialized]public static float CenterX;
+	[System.NonSerialized]public static float CenterY=0.42f;
+	[System.NonSerialized]public static float CenterZ;
+	[System.NonSerialized]public static float SizeX=0.30f;
+	[System.NonSerialized]public static float SizeY=0.64f;
+	[System.NonSerialized]public static float SizeZ=0.50f;
+	public bool TakeColliderInfo=true;
+	public HeadShoot myscript;
+	public bool NearToTarget=false;
+	public bool StopAllTimes=false;
+	public bool AttackInRange=false;
+	public bool LastBigZombie=false;
+	public float Radius;
+	public float Height;
+	public	int DieChancesOnBomb=2;//DieChances on bomb
+	public bool StartBool=false;
+	// Use this for initialization
+	void Start () {
+	
+	}
+	// Update is called once per frame
+	void Update () {
+		if(GameObject.Find("Main Camera").GetComponent<GameController>().CountZombiesQuantity<=0)
+		{
+		 if(GameObject.Find("Main Camera").GetComponent<GameController>().PauseBool==true&& LastBigZombie==true)
+		  {
+		   speed=0;delay=1000;ZombieAnimationNo=ZombieAnimationPause;StartBool=true;	
+		  }
+		 if(GameObject.Find("Main Camera").GetComponent<GameController>().PauseBool==false&& LastBigZombie==true&&StartBool==true)
+		  {
+		   speed=speed1;delay=0; 
+		   if(NearToTarget==true)
+			 {ZombieAnimationNo=killAnimation;delay=1000;}
+		   else          
+		     ZombieAnimationNo=ZombieAnimationNo1;
+		   StartBool=false;
+		  }
+		}	
+		
+		if(!GameObject.Find("Main Camera").GetComponent<GameController>().PauseBool&&StartBool==false)
+		{
+		delay=delay-Time.deltaTime;killdelay=killdelay-Time.deltaTime;StartBool=false;	
+		}	
+	
+		float gr=-0.08f;		
+		transform.position= new Vector3 (transform.position.x,gr,transform.position.z);
+		Quaternion tra =  transform.rotation;
+		int mm=350;
+		tra.x= mm;
+		transform.rotation = tra;
+		
+		transform.LookAt(target);// look to target
+		step =speed* Time.deltaTime; // step
+		transform.position = Vector3.MoveTowards(transform.position, target.position, step);  // move to target
+		dist = Vector3.Distance(target.position,transform.position);// calculate distance
+	    // kill player
+		if(dist<=PlayerKillDist)
+		  {
+			delay=1000;
+			FollowTargetBool=true;
+			ZombieAnimationNo=killAnimation;
+			killdelay = 2;
+			ZombiePosition=transform.position;
+			GameObject.Find("Main Camera").GetComponent<GameController>().PlayKillAnimation=true;
+			GameObject.Find("Main Camera").GetComponent<GameController>().delay=6;
+			PlayerKillDist=(-40);
+			NearToTarget=true;	
+		  }
+		 
+		if( ZombieAnimationNo==1)
+		 {
+		   animation.Play("Walk01");
+		 }
+		if( ZombieAnimationNo==2)
+		 {
+		   animation.Play("QuickWalk");
+		 }
+		if( (ZombieAnimationNo==3)&&(killdelay <= 2))
+		  {
+				animation.Play("Attack01");
+				ComeToTarget=false;
+				speed=0;
+				step=0;
+				KillAfterDelay();	
+		  }
+		if( (ZombieAnimationNo==5)&&(delay >= 0))
+		 {
+		   animation.Play("Hit02");
+		  if((NearToTarget==true)&&(delay<=0.2f))
+		   AttackInRange=true;
+		 }
+		if(AttackInRange==true)
+		 {
+		  ZombieAnimationNo=killAnimation;
+		  delay=1000;
+		  AttackInRange=false;
+		 }
+		if( (ZombieAnimationNo==6)&&(TakeColliderInfo==true))
+		 {
+			TakeColliderInfo=false;
+			CapsuleCollider capsulecollider;
+			capsulecollider=GetComponent("CapsuleCollider") as CapsuleCollider;
+			Radius=capsulecollider.radius;
+			Height=capsulecollider.height;
+			capsulecollider.radius=0;
+			capsulecollider.height=0;
+		 }
+		if( ((ZombieAnimationNo==6)&&(delay <= 999.5f )))
+			{	 
+				StopZombie();
+				animation.Play("Crawl");
+				StartCoroutine(Waite());
+			}
+		
+	
+		if( ZombieAnimationNo==7&&(killdelay <= 2))
+			{
+					 animation.Play("Attack02");
+					ComeToTarget=false;
+					speed=0;
+					step=0;
+					KillAfterDelay();
+					GameObject.Find("Main Camera").GetComponent<GameController>().PlayKillAnimation=true;
+					GameObject.Find("Main Camera").GetComponent<GameController>().delay=5;
+
+			}
+		if( ZombieAnimationNo==8)
+			{
+			 	 animation.Play("Walk02");
+			}
+		if( ZombieAnimationNo==9)
+		 {
+		   animation.Play("Idle01");
+		 }
+		if( ZombieAnimationNo==10)
+		 {
+		   animation.Play("Idle02");
+		 }		
+		 if( ZombieAnimationafterDamage==10&&(delay >= 0))// animation after damage
+		  {
+		  }
+		else ZombieAnimationNo=ZombieAnimationafterDamage;// animation after damage
+		 if(FollowTargetBool==true)
+		 {
+		 transform.position=ZombiePosition;
+		 }
+	}
+	
+	
+//*********************************************************************	
+	
+	public virtual void StopZombie()
+	{
+	  GetComponent<PowerfullZombieMovement1>().speed =  0;//stop
+	}
+	
+	//*********************************************************************	
+
+	public virtual void OnParticleCollision(GameObject collision){
+		if((gameObject.tag=="BigZombie")&&(delay<=0)){
+				Rigidbody rigidbody= collision.rigidbody;
+				Vector3 torque= new Vector3(6,350,319);
+				int force=800;
+				GetComponent<PowerfullZombieMovement1>().DieChances=GetComponent<PowerfullZombieMovement1>().DieChances-DieChancesOnBomb;
+				if(GetComponent<PowerfullZombieMovement1>().DieChances<=0)
+				{
+				GameObject.Find("Main Camera").GetComponent<GameController>().CountZombiesQuantity=GameObject.Find("Main Camera").GetComponent<GameController>().CountZombiesQuantity-1;
+				if(GetComponent<PowerfullZombieMovement1>().LastBigZombie==true)
+					GameObject.Find("Main Camera").GetComponent<GameController>().GameWinBool=true;
+				else
+					GameObject.Find("Main Camera").GetComponent<GameController>().KillsCounter=GameObject.Find("Main Camera").GetComponent<GameController>().KillsCounter+1;
+				GetComponent<PowerfullZombieMovement1>().StopZombie();
+				
+				 Vector3 direction = Quaternion.Euler(torque) * transform.right;
+				GetComponent<PowerfullZombieMovement1>().ZombieAnimationNo=6;
+				GetComponent<PowerfullZombieMovement1>().delay=1000;//not to animate anymore
+				}
+				else{
+					GetComponent<PowerfullZombieMovement1>().delay=0.5f;
+					GetComponent<PowerfullZombieMovement1>().ZombieAnimationNo=5;
+
+				}
+			}
+	}
+	
+	//*********************************************************************
+	
+	public virtual IEnumerator Waite() 
+	{
+		yield return new WaitForSeconds(3);
+		
+		 if(GameObject.Find("Main Camera").GetComponent<GameController>().StageZombiesQuantity>=1)
+			{
+			GameObject.Find("Main Camera").GetComponent<GameController>().StageZombiesQuantity=GameObject.Find("Main Camera").GetComponent<GameController>().StageZombiesQuantity-1;
+			gameObject.SetActive(false);
+			transform.position= new Vector3 (Random.Range(-12,8),transform.position.y,transform.position.z);
+			
+			transform.position= new Vector3 (transform.position.x,transform.position.y,Random.Range(-20,-25));
+
+			gameObject.SetActive(true);
+				
+			CapsuleCollider capsulecollider;
+			capsulecollider=GetComponent("CapsuleCollider") as CapsuleCollider;
+			capsulecollider.radius=Radius;
+			capsulecollider.height=Height;
+			capsulecollider.isTrigger=true;
+			gameObject.collider.isTrigger=true;
+			GetComponent<PowerfullZombieMovement1>().ZombieAnimationNo=1;
+			GetComponent<PowerfullZombieMovement1>().DieChances=2;
+			GetComponent<PowerfullZombieMovement1>().ComeToTarget=true;
+			GetComponent<PowerfullZombieMovement1>().speed=GetComponent<PowerfullZombieMovement1>().speed1;
+			GetComponent<PowerfullZombieMovement1>().TakeColliderInfo=true;			
+			GetComponent<PowerfullZombieMovement1>().NearToTarget=false;
+			GetComponent<PowerfullZombieMovement1>().FollowTargetBool=false;
+			GetComponent<PowerfullZombieMovement1>().PlayerKillDist=4;
+			GetComponent<PowerfullZombieMovement1>().dist=4;
+			GetComponent<PowerfullZombieMovement1>().ZombieAnimationNo=GetComponent<PowerfullZombieMovement1>().ZombieAnimationNo1;
+			}
+		else
+			{
+			transform.position= new Vector3 (Random.Range(-12,8),transform.position.y,transform.position.z);
+			transform.position= new Vector3 (transform.position.x,transform.position.y,Random.Range(-20,-25));	
+			GetComponent<PowerfullZombieMovement1>().speed=0;
+			GetComponent<PowerfullZombieMovement1>().ComeToTarget=false;
+			GetComponent<PowerfullZombieMovement1>().FollowTargetBool=false;
+			GetComponent<PowerfullZombieMovement1>().NearToTarget=false;
+			}
+	}
+	
+	//*********************************************************************
+	
+	public virtual void KillAfterDelay() 
+	{
+		GameController.health = GameController.health - HealthDecreaseValue;
+		if (GameController.health <= 0)
+		GameController.health = 0;
+		killdelay = 5;
+	}
+	public virtual void Main() {}
+	
+	 
+}
