@@ -76,7 +76,7 @@ void  Update (){
 MissionLoacked.fontSize=(int)(Screen.height/19.9f);
 
 	PointsSize.fontSize=(int)(Screen.height/11.94f);
-	TotalPocketReward=PlayerPrefs.GetInt("khan");
+	TotalPocketReward=PlayerPrefs.GetInt("StoreCoins");
 }
 
 
