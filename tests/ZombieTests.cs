@@ -1,0 +1,157 @@
+using UnityEngine;
+using Xunit;
+
+// Jobs Z1-Z4: the zombies, the grenade's blast and the small scripts.
+public class ZombieTests
+{
+	static readonly float FullHealth = Screen.width / 6.599034f;
+
+	static void Shoot(Play play, string target, int shots)
+	{
+		for (int i = 0; i < shots; i++)
+			play.Do("aim " + target, Tap.Fire, "wait 0.32");
+	}
+
+	[Fact]
+	public void ZombiesWalkToThePlayerAttackInRangeAndPlayTheirHitAndDeath()
+	{
+		using var play = Play.Level(0, 1);
+		var zombie = Play.Find("Zombie2");
+		var walk = zombie.GetComponent<ZombieMovement>();
+		float start = zombie.transform.position.z;
+		play.Do("wait 1");
+		Assert.True(zombie.transform.position.z > start + 1.5f);
+		Assert.True(zombie.animation.IsPlaying("walk01"));
+
+		play.Do("wait 8");
+		Assert.True(walk.NearToTarget);
+		Assert.Equal(FullHealth - 3 * walk.HealthDecreaseValue, GameController.health);
+		play.Do("wait 1.8");
+		Assert.True(Play.Drawn("PlayerKill"));
+
+		play.Do("aim Zombie2", Tap.Fire, "wait 0.02");
+		Assert.True(zombie.animation.IsPlaying("damage"));
+		play.Do("wait 0.3", "aim Zombie2", Tap.Fire, "wait 0.6");
+		Assert.True(zombie.animation.IsPlaying("death"));
+		play.Do("wait 3");
+		Assert.Equal(0f, walk.speed);
+		Assert.True(walk.DieChances <= 0);
+	}
+
+	[Fact]
+	public void ADeadZombieRisesAgainAfterThreeSecondsOnlyWhileTheStageHasZombiesLeft()
+	{
+		using var play = Play.Level(0, 2);
+		play.Do("wait 0.2");
+		Shoot(play, "Zombie2", 2);
+		var risen = Play.Find("Zombie2").GetComponent<ZombieMovement>();
+		play.Do("wait 3.2");
+		Assert.Equal(0, Play.Game.StageZombiesQuantity);
+		Assert.Equal(2, risen.DieChances);
+		Assert.InRange(risen.transform.position.z, -24, -20);
+		float z = risen.transform.position.z;
+		play.Do("wait 1");
+		Assert.True(risen.transform.position.z > z);
+
+		Shoot(play, "Zombie1", 2);
+		var fallen = Play.Find("Zombie1").GetComponent<ZombieMovement>();
+		play.Do("wait 3.2");
+		Assert.True(fallen.DieChances <= 0);
+		Assert.Equal(0f, fallen.speed);
+	}
+
+	[Theory]
+	[InlineData(1)]
+	[InlineData(2)]
+	[InlineData(3)]
+	[InlineData(4)]
+	[InlineData(5)]
+	[InlineData(6)]
+	[InlineData(7)]
+	public void EachPowerfullZombieOnceWokenWalksToThePlayerAndAttacks(int stage)
+	{
+		using var play = Play.Level(0, stage);
+		var wake = Play.Find("Activecharacter").GetComponent<ZombieActive>();
+		GameObject big = wake.PowerfullZombies[0];
+		float start = big.transform.position.z;
+		wake.ActivePowerfullZombiesBool = true;
+		play.Do("wait 1");
+		Assert.True(big.activeSelf);
+		Assert.True(big.transform.position.z > start + 1.5f);
+		Assert.True(big.animation.IsPlaying("walk01") || big.animation.IsPlaying("Walk01"));
+		play.Do("wait 10");
+		Assert.True(GameController.health <= FullHealth - 4 * 5);
+	}
+
+	[Fact]
+	public void TheGrenadeGivesWayToItsExplosionWhoseBlastKillsTheSolidZombiesInReachAndPushesThem()
+	{
+		using var play = Play.Level(0, 1);
+		play.Do("wait 1.9", Tap.Grenade, "wait 1.95");
+		Assert.NotNull(Play.Find("Grenade(Clone)"));
+		Assert.Null(Play.Find("BombExplosion(Clone)"));
+		play.Do("wait 0.1");
+		Assert.NotNull(Play.Find("BombExplosion(Clone)"));
+		Assert.Equal("Explosion", Play.Find("Main Camera").audio.played.name);
+		play.Do("wait 0.1");
+		Assert.Null(Play.Find("Grenade(Clone)"));
+		Assert.Equal((0, 0, 2), (Play.Find("Zombie2").GetComponent<ZombieMovement>().DieChances,
+			Play.Find("Zombie3").GetComponent<ZombieMovement>().DieChances, Play.Find("Zombie1").GetComponent<ZombieMovement>().DieChances));
+		Assert.Equal((2, 1), (Play.Game.KillsCounter, Play.Game.CountZombiesQuantity));
+		Assert.True(Play.Find("Zombie2").rigidbody.velocity.magnitude > 0);
+	}
+
+	[Fact]
+	public void ABlastHurtsNoZombieWhoseColliderIsATrigger()
+	{
+		using var play = Play.Level(0, 1);
+		play.Do("wait 3");
+		var zombie = Play.Find("Zombie2");
+		Object.Instantiate(Play.Game.Grenade.GetComponent<Grenade>().BombExplosion, zombie.transform.position, Quaternion.identity);
+		play.Do("wait 0.1");
+		Assert.NotNull(Play.Find("BombExplosion(Clone)"));
+		Assert.Equal(2, zombie.GetComponent<ZombieMovement>().DieChances);
+	}
+
+	[Fact]
+	public void ABlastThatKillsTheLastBigZombieWinsTheStage()
+	{
+		using var play = Play.Level(0, 1);
+		var wake = Play.Find("Activecharacter").GetComponent<ZombieActive>();
+		wake.ActivePowerfullZombiesBool = true;
+		play.Do("wait 0.2");
+		Shoot(play, "PowerfullZombie", 13);
+		var big = Play.Find("PowerfullZombie").GetComponent<PowerfullZombieMovement>();
+		Assert.Equal(2, big.DieChances);
+		play.Do("wait 0.3", Tap.Grenade, "wait 2.2");
+		Assert.Equal(0, big.DieChances);
+		Assert.True(Play.Game.GameWinBool);
+	}
+
+	[Fact]
+	public void HeadShootShrinksTheHeadsColliderAndRestoresIt()
+	{
+		using var play = new Play();
+		var head = new GameObject("Head");
+		var box = head.AddComponent<BoxCollider>();
+		box.center = new Vector3(0, 0.1f, 0);
+		box.size = new Vector3(0.2f, 0.3f, 0.4f);
+		var shoot = head.AddComponent<HeadShoot>();
+		shoot.ChangeColliderInfo();
+		Assert.Equal((Vector3.zero, Vector3.zero, true), (box.center, box.size, box.isTrigger));
+		Assert.Equal((0.1f, 0.3f), (HeadShoot.CenterY, HeadShoot.SizeY));
+		shoot.ChangeColliderInfo1();
+		Assert.Equal((new Vector3(0, 0.1f, 0), new Vector3(0.2f, 0.3f, 0.4f)), (box.center, box.size));
+	}
+
+	[Fact]
+	public void DestroyZombieNewDeathRemovesItsObjectFourSecondsAfterItStarts()
+	{
+		using var play = new Play();
+		new GameObject("Corpse").AddComponent<DestroyZombieNewDeath>();
+		play.Do("wait 3.9");
+		Assert.NotNull(Play.Find("Corpse"));
+		play.Do("wait 0.2");
+		Assert.Null(Play.Find("Corpse"));
+	}
+}
