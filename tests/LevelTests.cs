@@ -5,15 +5,6 @@ using Xunit;
 // Jobs G1-G11: playing a level (GameController on "Main Camera").
 public class LevelTests
 {
-	static readonly float FullHealth = Screen.width / 6.599034f;
-
-	// Each shot waits out GameController's 0.3 s between shots, aimed anew at the walking zombie.
-	static void Shoot(Play play, string target, int shots)
-	{
-		for (int i = 0; i < shots; i++)
-			play.Do("aim " + target, Tap.Fire, "wait 0.32");
-	}
-
 	[Fact]
 	public void TheHudShowsBarsHealthClockBulletsSuppliesAndKillsLeft()
 	{
@@ -23,7 +14,7 @@ public class LevelTests
 			Assert.True(Play.Drawn(texture), texture);
 		foreach (string label in new[] { "0:01", "25", "/25", "x1", "3", "/3" })
 			Assert.True(Play.Label(label), label);
-		Assert.Equal(FullHealth, GUI.drawn.Single(d => d.text == "Health").rect.width);
+		Assert.Equal(Play.FullHealth, GUI.drawn.Single(d => d.text == "Health").rect.width);
 	}
 
 	[Theory]
@@ -41,7 +32,7 @@ public class LevelTests
 	{
 		using var play = Play.Level(0, 1);
 		play.Do("wait 0.2");
-		Shoot(play, "Zombie1", 1);
+		play.Shoot("Zombie1", 1);
 		var zombie = Play.Find("Zombie1").GetComponent<ZombieMovement>();
 		Assert.Equal(1, zombie.DieChances);
 		Assert.Equal(24, Play.Game.UsedBulletsCounter);
@@ -53,7 +44,7 @@ public class LevelTests
 		Assert.Equal((1, 2), (Play.Game.KillsCounter, Play.Game.CountZombiesQuantity));
 
 		play.Do("wait 0.32");
-		Shoot(play, "Zombie2Head", 1);
+		play.Shoot("Zombie2Head", 1);
 		Assert.Equal((1, 1, 1), (Play.Game.HeadShotCount, Play.Game.KillsCounter, Play.Game.CountZombiesQuantity));
 		Assert.True(Play.Drawn("HeadShot"));
 	}
@@ -84,13 +75,13 @@ public class LevelTests
 		using var play = Play.Level(0, 1);
 		var game = Play.Game;
 		play.Do("wait 12");
-		Assert.True(GameController.health < FullHealth);
+		Assert.True(GameController.health < Play.FullHealth);
 		play.Do(Tap.Madication);
-		Assert.Equal(FullHealth, GameController.health);
+		Assert.Equal(Play.FullHealth, GameController.health);
 		Assert.Equal(0, game.MadicationCounter);
 
 		play.Do(Tap.Pause, Tap.Resume, "wait 0.1", Tap.Madication, "wait 0.1");
-		Assert.True(GameController.health < FullHealth);
+		Assert.True(GameController.health < Play.FullHealth);
 		Assert.Equal((1, 50), (game.MadicationCounter, game.TotalReward));
 		Assert.True(Play.Label("$50"));
 	}
@@ -150,7 +141,7 @@ public class LevelTests
 		using var play = Play.Level(0, 1);
 		play.Do("wait 0.2");
 		foreach (string zombie in new[] { "Zombie1", "Zombie2", "Zombie3" })
-			Shoot(play, zombie, 2);
+			play.Shoot(zombie, 2);
 		Assert.True(Play.Game.BigZombieBool && Play.Drawn("BigZombie") && Play.Label("15"));
 		Assert.Null(Play.Find("PowerfullZombie"));
 		play.Do(Tap.BigZombieCard, "wait 0.1");
@@ -164,9 +155,9 @@ public class LevelTests
 		using var play = Play.Level(0, 1);
 		play.Do("wait 0.2");
 		foreach (string zombie in new[] { "Zombie1", "Zombie2", "Zombie3" })
-			Shoot(play, zombie, 2);
+			play.Shoot(zombie, 2);
 		play.Do(Tap.BigZombieCard, "wait 0.1");
-		Shoot(play, "PowerfullZombie", 15);
+		play.Shoot("PowerfullZombie", 15);
 		Assert.True(Play.Game.GameWinBool && Play.Drawn("MissionComplete") && Play.Label("3") && Play.Label("$ 100"));
 		Assert.Equal(2, PlayerPrefs.GetInt("MissionCompleteNo"));
 		play.Do(Tap.PanelHome, "wait 0.1");
@@ -190,7 +181,7 @@ public class LevelTests
 		using var play = Play.Level(2, 1);
 		play.Do("wait 0.2");
 		foreach (string zombie in new[] { "Zombie1", "Zombie2", "Zombie3" })
-			Shoot(play, zombie, 2);
+			play.Shoot(zombie, 2);
 		Assert.True(Play.Game.GameWinBool && Play.Drawn("MissionComplete"));
 		Assert.Equal(2, PlayerPrefs.GetInt("ArcadeMissionCompleteNo"));
 	}

@@ -48,6 +48,13 @@ public sealed class Play : IDisposable
 			Host.Do(command);
 	}
 
+	// Each shot waits out GameController's 0.3 s between shots, aimed anew at the walking zombie.
+	public void Shoot(string target, int shots)
+	{
+		for (int i = 0; i < shots; i++)
+			Do("aim " + target, Tap.Fire, "wait 0.32");
+	}
+
 	public void Dispose()
 	{
 		Console.SetOut(console);
@@ -69,6 +76,7 @@ public sealed class Play : IDisposable
 		return play;
 	}
 
+	public static float FullHealth => Screen.width / 6.599034f;
 	public static GameController Game => Find("Main Camera").GetComponent<GameController>();
 	public static GameObject Find(string name) => GameObject.Find(name);
 	public static bool Drawn(string texture) => GUI.drawn.Any(d => d.kind == "texture" && d.text == texture);

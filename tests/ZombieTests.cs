@@ -4,14 +4,6 @@ using Xunit;
 // Jobs Z1-Z4: the zombies, the grenade's blast and the small scripts.
 public class ZombieTests
 {
-	static readonly float FullHealth = Screen.width / 6.599034f;
-
-	static void Shoot(Play play, string target, int shots)
-	{
-		for (int i = 0; i < shots; i++)
-			play.Do("aim " + target, Tap.Fire, "wait 0.32");
-	}
-
 	[Fact]
 	public void ZombiesWalkToThePlayerAttackInRangeAndPlayTheirHitAndDeath()
 	{
@@ -25,7 +17,7 @@ public class ZombieTests
 
 		play.Do("wait 8");
 		Assert.True(walk.NearToTarget);
-		Assert.Equal(FullHealth - 3 * walk.HealthDecreaseValue, GameController.health);
+		Assert.Equal(Play.FullHealth - 3 * walk.HealthDecreaseValue, GameController.health);
 		play.Do("wait 1.8");
 		Assert.True(Play.Drawn("PlayerKill"));
 
@@ -43,7 +35,7 @@ public class ZombieTests
 	{
 		using var play = Play.Level(0, 2);
 		play.Do("wait 0.2");
-		Shoot(play, "Zombie2", 2);
+		play.Shoot("Zombie2", 2);
 		var risen = Play.Find("Zombie2").GetComponent<ZombieMovement>();
 		play.Do("wait 3.2");
 		Assert.Equal(0, Play.Game.StageZombiesQuantity);
@@ -53,7 +45,7 @@ public class ZombieTests
 		play.Do("wait 1");
 		Assert.True(risen.transform.position.z > z);
 
-		Shoot(play, "Zombie1", 2);
+		play.Shoot("Zombie1", 2);
 		var fallen = Play.Find("Zombie1").GetComponent<ZombieMovement>();
 		play.Do("wait 3.2");
 		Assert.True(fallen.DieChances <= 0);
@@ -80,7 +72,7 @@ public class ZombieTests
 		Assert.True(big.transform.position.z > start + 1.5f);
 		Assert.True(big.animation.IsPlaying("walk01") || big.animation.IsPlaying("Walk01"));
 		play.Do("wait 10");
-		Assert.True(GameController.health <= FullHealth - 4 * 5);
+		Assert.True(GameController.health <= Play.FullHealth - 4 * 5);
 	}
 
 	[Fact]
@@ -120,7 +112,7 @@ public class ZombieTests
 		var wake = Play.Find("Activecharacter").GetComponent<ZombieActive>();
 		wake.ActivePowerfullZombiesBool = true;
 		play.Do("wait 0.2");
-		Shoot(play, "PowerfullZombie", 13);
+		play.Shoot("PowerfullZombie", 13);
 		var big = Play.Find("PowerfullZombie").GetComponent<PowerfullZombieMovement>();
 		Assert.Equal(2, big.DieChances);
 		play.Do("wait 0.3", Tap.Grenade, "wait 2.2");
