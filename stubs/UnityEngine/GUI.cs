@@ -8,7 +8,7 @@ namespace UnityEngine
 {
 	public enum KeyCode { Escape = 27 }
 
-	public enum ScaleMode { StretchToFill, ScaleAndCrop, ScaleToFit }
+	public enum ScaleMode { ScaleAndCrop = 1 }
 
 	public class Texture : Object
 	{

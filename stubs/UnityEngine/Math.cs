@@ -29,7 +29,6 @@ namespace UnityEngine
 		}
 		internal Numerics.Vector3 Numeric => new Numerics.Vector3(x, y, z);
 		internal static Vector3 From(Numerics.Vector3 v) => new Vector3(v.X, v.Y, v.Z);
-		public override string ToString() => $"({x:0.##}, {y:0.##}, {z:0.##})";
 	}
 
 	public struct Quaternion

@@ -26,7 +26,7 @@ namespace UnityEngine
 		}
 
 		public static void Destroy(Object obj) => Destroy(obj, 0);
-		public static void Destroy(Object obj, float t) => Engine.Doom((GameObject)(obj is Component c ? c.gameObject : obj), t);
+		public static void Destroy(Object obj, float t) => Engine.Doom((GameObject)obj, t);
 	}
 
 	public sealed class GameObject : Object

@@ -101,12 +101,12 @@ namespace UnityEngine
 
 	public sealed class Camera : Component
 	{
-		public float fieldOfView = 60;
+		const float FieldOfView = 60;
 
 		// The ray from the camera through a point of the view: (0, 0) bottom left, (1, 1) top right.
 		public Ray ViewportPointToRay(Vector3 position)
 		{
-			float tan = (float)Math.Tan(fieldOfView * Math.PI / 360);
+			float tan = (float)Math.Tan(FieldOfView * Math.PI / 360);
 			var local = new Vector3((2 * position.x - 1) * tan * Screen.width / Screen.height, (2 * position.y - 1) * tan, 1);
 			return new Ray(transform.position, transform.rotation * local);
 		}
@@ -118,7 +118,6 @@ namespace UnityEngine
 	{
 		public struct CollisionEvent
 		{
-			public Vector3 intersection;
 			public Vector3 velocity;
 		}
 
@@ -146,7 +145,7 @@ namespace UnityEngine
 			{
 				Vector3 point = c.ClosestPoint(from);
 				if (!c.isTrigger && Vector3.Distance(point, from) <= startSpeed * startLifetime)
-					collisions.Add((c.gameObject, new CollisionEvent { intersection = point, velocity = (point - from).normalized * startSpeed }));
+					collisions.Add((c.gameObject, new CollisionEvent { velocity = (point - from).normalized * startSpeed }));
 			}
 			foreach (GameObject other in collisions.Select(c => c.other).Distinct().ToList())
 			{
