@@ -5,6 +5,14 @@ using Xunit;
 // Jobs G1-G11: playing a level (GameController on "Main Camera").
 public class LevelTests
 {
+	// Once the level's first 0.2 s are over, two shots each.
+	static void KillTheThreeZombies(Play play)
+	{
+		play.Do("wait 0.2");
+		foreach (string zombie in new[] { "Zombie1", "Zombie2", "Zombie3" })
+			play.Shoot(zombie, 2);
+	}
+
 	[Fact]
 	public void TheHudShowsBarsHealthClockBulletsSuppliesAndKillsLeft()
 	{
@@ -139,9 +147,7 @@ public class LevelTests
 	public void KillingTheStagesZombiesShowsTheBigZombieCardWhoseTapWakesThePowerfullZombie()
 	{
 		using var play = Play.Level(0, 1);
-		play.Do("wait 0.2");
-		foreach (string zombie in new[] { "Zombie1", "Zombie2", "Zombie3" })
-			play.Shoot(zombie, 2);
+		KillTheThreeZombies(play);
 		Assert.True(Play.Game.BigZombieBool && Play.Drawn("BigZombie") && Play.Label("15"));
 		Assert.Null(Play.Find("PowerfullZombie"));
 		play.Do(Tap.BigZombieCard, "wait 0.1");
@@ -153,9 +159,7 @@ public class LevelTests
 	public void SurvivalIsWonByKillingTheLastBigZombieAndHomeTakesTheRewardToTheMenu()
 	{
 		using var play = Play.Level(0, 1);
-		play.Do("wait 0.2");
-		foreach (string zombie in new[] { "Zombie1", "Zombie2", "Zombie3" })
-			play.Shoot(zombie, 2);
+		KillTheThreeZombies(play);
 		play.Do(Tap.BigZombieCard, "wait 0.1");
 		play.Shoot("PowerfullZombie", 15);
 		Assert.True(Play.Game.GameWinBool && Play.Drawn("MissionComplete") && Play.Label("3") && Play.Label("$ 100"));
@@ -179,9 +183,7 @@ public class LevelTests
 	public void ArcadeIsWonByKillingAllItsZombiesInTime()
 	{
 		using var play = Play.Level(2, 1);
-		play.Do("wait 0.2");
-		foreach (string zombie in new[] { "Zombie1", "Zombie2", "Zombie3" })
-			play.Shoot(zombie, 2);
+		KillTheThreeZombies(play);
 		Assert.True(Play.Game.GameWinBool && Play.Drawn("MissionComplete"));
 		Assert.Equal(2, PlayerPrefs.GetInt("ArcadeMissionCompleteNo"));
 	}
