@@ -1360,6 +1360,9 @@ public class GameController : MonoBehaviour
 			
 			MainMenue.MainMenueBool = true;
 			Survival.SurvivalStart = false;
+			Survival.SurvivalStart1 = false;
+			Survival.RescueStart = false;
+			Survival.ArcadeStart = false;
 			
 			
 						SaveRecords();

@@ -200,6 +200,10 @@ public class LevelTests
 		Assert.False(Play.Drawn("GameOver"));
 		play.Do("wait 7", Tap.PanelHome, "wait 0.1");
 		Assert.True(Play.Drawn("MainMenue"));
+		play.Do("wait 0.9", Tap.SurvivalTile, "wait 1.1");
+		Assert.False(Play.Drawn("ArcadeStages"));
+		play.Do(Tap.Start, "wait 1.2");
+		Assert.Equal(1, Application.loadedLevel);
 	}
 
 	[Fact]
