@@ -77,6 +77,11 @@ public static class Scenes
 		player.AddComponent<PlayerAnimations>();
 		player.AddComponent<Reference>();
 
+		// The terrain: a solid collider whose top is at the zombies' feet.
+		var ground = new GameObject("Ground").AddComponent<BoxCollider>();
+		ground.center = new Vector3(0, -0.58f, 0);
+		ground.size = new Vector3(100, 1, 100);
+
 		for (int i = 1; i <= Zombies; i++)
 		{
 			var zombie = new GameObject("Zombie" + i) { tag = "Zombie" };

@@ -100,21 +100,21 @@ public class MenuTests
 	[InlineData(Tap.SurvivalTile, 0)]
 	[InlineData(Tap.RescueTile, 10)]
 	[InlineData(Tap.ArcadeTile, 20)]
-	public void StartSavesProgressAndLoadsTheStageOrTheLastUnlockedOne(string tile, int firstLevel)
+	public void StartSavesProgressAndLoadsTheStageButNotALockedOne(string tile, int firstLevel)
 	{
 		using var play = new Play();
 		foreach (string completed in new[] { "MissionCompleteNo", "RescueMissionCompleteNo", "ArcadeMissionCompleteNo" })
 			PlayerPrefs.SetInt(completed, 3);
-		play.Do("wait 0.3", tile, "wait 1.1", Tap.Next, "wait 1", Tap.Start, "wait 1.1");
-		Assert.Equal(firstLevel + 2, Application.loadedLevel);
+		play.Do("wait 0.3", tile, "wait 1.1", Tap.Next, "wait 1", Tap.Next, "wait 1", Tap.Next, "wait 1", Tap.Start, "wait 1.1");
+		Assert.Equal(0, Application.loadedLevel);
+		Assert.True(Play.Drawn("Lock"));
+		Assert.Equal(firstLevel == 20, play.Output.Contains("Arcade not start"));
+		Assert.DoesNotContain("Start Here", play.Output);
+
+		play.Do(Tap.Previous, "wait 1", Tap.Start, "wait 1.1");
+		Assert.Equal(firstLevel + 3, Application.loadedLevel);
 		Assert.Contains("Ad: MIRETRA banner hidden", play.Output);
 		Assert.Equal(3, PlayerPrefs.GetInt(new[] { "village", "Rescuevillage", "Arcadevillage" }[firstLevel / 10]));
-
-		play.Do(Tap.Pause, Tap.PauseHome, "wait 0.3", tile, "wait 1.1");
-		for (int i = 0; i < 5; i++)
-			play.Do(Tap.Next, "wait 1");
-		play.Do(Tap.Start, "wait 1.1");
-		Assert.Equal(firstLevel + 3, Application.loadedLevel);
 	}
 
 	[Theory]

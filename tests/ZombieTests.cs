@@ -94,6 +94,28 @@ public class ZombieTests
 	}
 
 	[Fact]
+	public void ASecondBlastHurtsNoZombieOutsideItsReach()
+	{
+		using var play = Play.Level(0, 1);
+		play.Do("wait 1.9", Tap.Grenade, "wait 1.7", "aim Zombie3", Tap.Fire, "wait 0.5");
+		Assert.NotNull(Play.Find("BombExplosion(Clone)"));
+		var zombie = Play.Find("Zombie3").GetComponent<ZombieMovement>();
+		Assert.Equal((0, 1), (Play.Find("Zombie2").GetComponent<ZombieMovement>().DieChances, zombie.DieChances));
+		play.Do(Tap.Grenade, "wait 1", "aim Zombie1", Tap.Grenade, "wait 2.2");
+		Assert.Equal((0, 1), (Play.Find("Zombie1").GetComponent<ZombieMovement>().DieChances, zombie.DieChances));
+	}
+
+	[Fact]
+	public void AGrenadeThrownUpInRescueFallsToTheGroundAndItsBlastKillsTheZombiesNearIt()
+	{
+		using var play = Play.Level(1, 1);
+		play.Do("wait 4", Tap.Grenade, "wait 1.5");
+		Assert.Equal(-0.08f, Play.Find("Grenade(Clone)").transform.position.y, 3);
+		play.Do("wait 0.6");
+		Assert.Equal(3, Play.Game.KillsCounter);
+	}
+
+	[Fact]
 	public void ABlastHurtsNoZombieWhoseColliderIsATrigger()
 	{
 		using var play = Play.Level(0, 1);

@@ -88,10 +88,21 @@ namespace UnityEngine
 		public static void DrawTexture(Rect position, Texture image, ScaleMode scaleMode, bool alphaBlend) => DrawTexture(position, image);
 		public static void Label(Rect position, string text, GUIStyle style) => drawn.Add(new Drawing("label", text, position));
 
+		// Whether a button called in this frame has taken the pointer.
+		internal static bool pointerTaken;
+
 		// True in every frame that the pointer is held inside the button.
-		public static bool RepeatButton(Rect position, string text, GUIStyle style) => Input.pointer is Vector2 p && position.Contains(p);
+		public static bool RepeatButton(Rect position, string text, GUIStyle style) => Take(position);
 
 		// True in the frame that the pointer is let go inside the button.
-		public static bool Button(Rect position, string text, GUIStyle style) => Input.released && RepeatButton(position, text, style);
+		public static bool Button(Rect position, string text, GUIStyle style) => Take(position) && Input.released;
+
+		// As in Unity, the first button in a frame whose rect holds the pointer takes it; the ones after it get nothing.
+		static bool Take(Rect position)
+		{
+			if (pointerTaken || !(Input.pointer is Vector2 p && position.Contains(p)))
+				return false;
+			return pointerTaken = true;
+		}
 	}
 }

@@ -25,7 +25,6 @@ namespace UnityEngine
 			return copy;
 		}
 
-		public static void Destroy(Object obj) => Destroy(obj, 0);
 		public static void Destroy(Object obj, float t) => Engine.Doom((GameObject)obj, t);
 	}
 
@@ -83,15 +82,13 @@ namespace UnityEngine
 	{
 		public GameObject gameObject { get; internal set; }
 		public Transform transform => gameObject.transform;
-		public override string name { get => gameObject.name; set => gameObject.name = value; }
-		public string tag { get => gameObject.tag; set => gameObject.tag = value; }
+		public override string name => gameObject.name;
+		public string tag => gameObject.tag;
 
 		public Component GetComponent(Type type) => gameObject.GetComponent(type);
 		public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
 		public Component GetComponent(string type) => gameObject.GetComponent(type);
 
-		public Rigidbody rigidbody => gameObject.rigidbody;
-		public Collider collider => gameObject.collider;
 		public Animation animation => gameObject.animation;
 		public AudioSource audio => gameObject.audio;
 		public Camera camera => gameObject.camera;

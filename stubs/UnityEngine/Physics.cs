@@ -68,6 +68,22 @@ namespace UnityEngine
 
 		// A force over one physics step of 0.02 s; the engine then moves the body by its velocity each frame.
 		public void AddForce(Vector3 force) => velocity += force / mass * 0.02f;
+
+		// Gravity pulls the body down (Unity's default); a move down into a solid collider stops its fall there.
+		internal void Move()
+		{
+			velocity.y -= 9.81f * Time.deltaTime;
+			Vector3 step = velocity * Time.deltaTime;
+			var down = new Ray(transform.position + new Vector3(step.x, 0, step.z), new Vector3(0, -1, 0));
+			float ground = Engine.scene.Where(o => o.activeInHierarchy && o != gameObject).SelectMany(o => o.components.OfType<Collider>())
+				.Where(c => !c.isTrigger).Select(c => c.Cast(down)).Where(d => d >= 0).DefaultIfEmpty(float.MaxValue).Min();
+			if (ground <= -step.y)
+			{
+				step.y = -ground;
+				velocity.y = 0;
+			}
+			transform.position += step;
+		}
 	}
 
 	public struct Ray
