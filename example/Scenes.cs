@@ -96,7 +96,7 @@ public static class Scenes
 			head.transform.parent = zombie.transform;
 			head.transform.localPosition = new Vector3(0, 0.9f, 0);
 			Box(head, Vector3.zero, new Vector3(0.25f, 0.25f, 0.25f));
-			head.AddComponent<HeadShoot>();
+			walk.myscript = head.AddComponent<HeadShoot>();
 		}
 
 		var game = camera.AddComponent<GameController>();

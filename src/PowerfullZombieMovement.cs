@@ -129,6 +129,7 @@ public class PowerfullZombieMovement : MonoBehaviour {
 			SizeZ=boxCollider.size.z;	
 			boxCollider.center = new Vector3(0, 0, 0);
 			boxCollider.size = new Vector3(0, 0, 0);	
+			if(myscript) myscript.ChangeColliderInfo();
 		 }
 		if( ((ZombieAnimationNo==6)&&(delay <= 999.5f )))
 			{	 
@@ -228,6 +229,7 @@ public class PowerfullZombieMovement : MonoBehaviour {
 			boxCollider.center = new Vector3(CenterX,CenterY,CenterZ);
 			boxCollider.size = new Vector3(SizeX,SizeY,SizeZ);	
 			boxCollider.isTrigger=true;
+			if(myscript) myscript.ChangeColliderInfo1();
 			
 			GetComponent<PowerfullZombieMovement>().ZombieAnimationNo=1;
 			GetComponent<PowerfullZombieMovement>().DieChances=2;

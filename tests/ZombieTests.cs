@@ -143,19 +143,16 @@ public class ZombieTests
 	}
 
 	[Fact]
-	public void HeadShootShrinksTheHeadsColliderAndRestoresIt()
+	public void ADeadZombiesHeadCountsNoKillUntilItHasRisenAgain()
 	{
-		using var play = new Play();
-		var head = new GameObject("Head");
-		var box = head.AddComponent<BoxCollider>();
-		box.center = new Vector3(0, 0.1f, 0);
-		box.size = new Vector3(0.2f, 0.3f, 0.4f);
-		var shoot = head.AddComponent<HeadShoot>();
-		shoot.ChangeColliderInfo();
-		Assert.Equal((Vector3.zero, Vector3.zero, true), (box.center, box.size, box.isTrigger));
-		Assert.Equal((0.1f, 0.3f), (HeadShoot.CenterY, HeadShoot.SizeY));
-		shoot.ChangeColliderInfo1();
-		Assert.Equal((new Vector3(0, 0.1f, 0), new Vector3(0.2f, 0.3f, 0.4f)), (box.center, box.size));
+		using var play = Play.Level(0, 2);
+		play.Do("wait 0.2");
+		play.Shoot("Zombie1", 2);
+		play.Shoot("Zombie1Head", 1);
+		Assert.Equal((1, 0, 3), (Play.Game.KillsCounter, Play.Game.HeadShotCount, Play.Game.CountZombiesQuantity));
+		play.Do("wait 3");
+		play.Shoot("Zombie1Head", 1);
+		Assert.Equal((1, 1, 2), (Play.Game.KillsCounter, Play.Game.HeadShotCount, Play.Game.CountZombiesQuantity));
 	}
 
 	[Fact]
