@@ -75,8 +75,8 @@ namespace UnityEngine
 			velocity.y -= 9.81f * Time.deltaTime;
 			Vector3 step = velocity * Time.deltaTime;
 			var down = new Ray(transform.position + new Vector3(step.x, 0, step.z), new Vector3(0, -1, 0));
-			float ground = Engine.scene.Where(o => o.activeInHierarchy && o != gameObject).SelectMany(o => o.components.OfType<Collider>())
-				.Where(c => !c.isTrigger).Select(c => c.Cast(down)).Where(d => d >= 0).DefaultIfEmpty(float.MaxValue).Min();
+			float ground = Engine.Live<Collider>().Where(c => c.gameObject != gameObject && !c.isTrigger)
+				.Select(c => c.Cast(down)).Where(d => d >= 0).DefaultIfEmpty(float.MaxValue).Min();
 			if (ground <= -step.y)
 			{
 				step.y = -ground;
@@ -105,7 +105,7 @@ namespace UnityEngine
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo)
 		{
 			hitInfo = new RaycastHit { distance = float.MaxValue };
-			foreach (Collider c in Engine.scene.Where(o => o.activeInHierarchy).SelectMany(o => o.components.OfType<Collider>()))
+			foreach (Collider c in Engine.Live<Collider>())
 			{
 				float distance = c.Cast(ray);
 				if (distance >= 0 && distance < hitInfo.distance)
@@ -157,7 +157,7 @@ namespace UnityEngine
 				return;
 			emitted = true;
 			Vector3 from = transform.position;
-			foreach (Collider c in Engine.scene.Where(o => o.activeInHierarchy && o != gameObject).SelectMany(o => o.components.OfType<Collider>()))
+			foreach (Collider c in Engine.Live<Collider>().Where(c => c.gameObject != gameObject))
 			{
 				Vector3 point = c.ClosestPoint(from);
 				if (!c.isTrigger && Vector3.Distance(point, from) <= startSpeed * startLifetime)
