@@ -121,7 +121,6 @@ public static class Scenes
 		game.Grenade.AddComponent<Rigidbody>();
 		var grenade = game.Grenade.AddComponent<Grenade>();
 		grenade.BombExplosion = explosion;
-		grenade.ExplosionWaite = 2;
 		grenade.ExplosionSound = new AudioClip("Explosion");
 
 		game.Survivalboolean = mode == 0;

@@ -11,7 +11,7 @@ public AudioClip ExplosionSound;
 	public Grenade()
 	{
 		GrenadeBool=true;
-		ExplosionWaite=3;
+		ExplosionWaite=2;
 	}
 	void Start () {
 	
