@@ -18,7 +18,14 @@ public static class Host
 		{
 			if (Console.IsInputRedirected)
 				Console.WriteLine("> " + line);
-			Do(line);
+			try
+			{
+				Do(line);
+			}
+			catch (Exception e) when (e is IndexOutOfRangeException || e is FormatException || e is ArgumentException)
+			{
+				Console.WriteLine(Help);
+			}
 		}
 		if (!Application.isPlaying)
 			Console.WriteLine("Quit");

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -72,6 +74,16 @@ public class MenuTests
 	public void EscapeOnTheMainMenuQuits()
 	{
 		using var play = new Play("wait 0.3", "key Escape");
+		Assert.False(Application.isPlaying);
+	}
+
+	[Fact]
+	public void TheStartAnswersAMistypedCommandWithItsHelpAndGoesOn()
+	{
+		using var play = new Play();
+		Console.SetIn(new StringReader("tap 5\nwait soon\nkey Escap\naim\nwait 0.3\nkey Escape\n"));
+		Host.Main();
+		Assert.Equal(4, play.Output.Split(Host.Help).Length - 1);
 		Assert.False(Application.isPlaying);
 	}
 
