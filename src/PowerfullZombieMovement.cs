@@ -37,6 +37,7 @@ public class PowerfullZombieMovement : MonoBehaviour {
 	public float Height;
 	public int DieChancesOnBomb=2;//DieChances on bomb
 	public bool StartBool=false;
+	public bool WaiteStarted=false;
 	// Use this for initialization
 	void Start () {
 	
@@ -135,7 +136,11 @@ public class PowerfullZombieMovement : MonoBehaviour {
 			{	 
 				StopZombie();
 				animation.Play("death");
-				StartCoroutine(Waite());
+				if(WaiteStarted==false)
+				{
+					WaiteStarted=true;
+					StartCoroutine(Waite());
+				}
 			}		
 	
 		if( ZombieAnimationNo==7&&(killdelay <= 2))
@@ -161,7 +166,7 @@ public class PowerfullZombieMovement : MonoBehaviour {
 		 {
 		   animation.Play("idle02");
 		 }		
-		 if( ZombieAnimationafterDamage==10&&(delay >= 0))// animation after damage
+		 if( (delay >= 0))// animation after damage
 		  {
 		  }
 		else ZombieAnimationNo=ZombieAnimationafterDamage;// animation after damage
@@ -236,6 +241,8 @@ public class PowerfullZombieMovement : MonoBehaviour {
 			GetComponent<PowerfullZombieMovement>().ComeToTarget=true;
 			GetComponent<PowerfullZombieMovement>().speed=GetComponent<PowerfullZombieMovement>().speed1;
 			GetComponent<PowerfullZombieMovement>().TakeColliderInfo=true;			
+			GetComponent<PowerfullZombieMovement>().WaiteStarted=false;
+			GetComponent<PowerfullZombieMovement>().delay=0;
 			GetComponent<PowerfullZombieMovement>().NearToTarget=false;
 			GetComponent<PowerfullZombieMovement>().FollowTargetBool=false;
 			GetComponent<PowerfullZombieMovement>().PlayerKillDist=4;

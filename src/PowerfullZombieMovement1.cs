@@ -37,6 +37,7 @@ public class PowerfullZombieMovement1 : MonoBehaviour {
 	public float Height;
 	public	int DieChancesOnBomb=2;//DieChances on bomb
 	public bool StartBool=false;
+	public bool WaiteStarted=false;
 	// Use this for initialization
 	void Start () {
 	
@@ -132,7 +133,11 @@ public class PowerfullZombieMovement1 : MonoBehaviour {
 			{	 
 				StopZombie();
 				animation.Play("Crawl");
-				StartCoroutine(Waite());
+				if(WaiteStarted==false)
+				{
+					WaiteStarted=true;
+					StartCoroutine(Waite());
+				}
 			}
 		
 	
@@ -159,7 +164,7 @@ public class PowerfullZombieMovement1 : MonoBehaviour {
 		 {
 		   animation.Play("Idle02");
 		 }		
-		 if( ZombieAnimationafterDamage==10&&(delay >= 0))// animation after damage
+		 if( (delay >= 0))// animation after damage
 		  {
 		  }
 		else ZombieAnimationNo=ZombieAnimationafterDamage;// animation after damage
@@ -233,6 +238,8 @@ public class PowerfullZombieMovement1 : MonoBehaviour {
 			GetComponent<PowerfullZombieMovement1>().ComeToTarget=true;
 			GetComponent<PowerfullZombieMovement1>().speed=GetComponent<PowerfullZombieMovement1>().speed1;
 			GetComponent<PowerfullZombieMovement1>().TakeColliderInfo=true;			
+			GetComponent<PowerfullZombieMovement1>().WaiteStarted=false;
+			GetComponent<PowerfullZombieMovement1>().delay=0;
 			GetComponent<PowerfullZombieMovement1>().NearToTarget=false;
 			GetComponent<PowerfullZombieMovement1>().FollowTargetBool=false;
 			GetComponent<PowerfullZombieMovement1>().PlayerKillDist=4;

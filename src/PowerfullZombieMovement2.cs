@@ -44,6 +44,7 @@ public class PowerfullZombieMovement2 : MonoBehaviour
 	public float Height;
 	public int DieChancesOnBomb;
 	public bool StartBool;
+	public bool WaiteStarted;
 	public PowerfullZombieMovement2()
 	{
 		this.speed = 2;
@@ -171,7 +172,11 @@ public class PowerfullZombieMovement2 : MonoBehaviour
 		{
 			this.StopZombie();
 			this.animation.Play("Crawl");
-			this.StartCoroutine(this.Waite());
+			if (!this.WaiteStarted)
+			{
+				this.WaiteStarted = true;
+				this.StartCoroutine(this.Waite());
+			}
 		}
 		if (this.ZombieAnimationNo == 7 && !(this.killdelay > 2))
 		{
@@ -261,6 +266,8 @@ public class PowerfullZombieMovement2 : MonoBehaviour
 			this.gameObject.GetComponent<PowerfullZombieMovement2>().ComeToTarget = true;
 			this.gameObject.GetComponent<PowerfullZombieMovement2>().speed = this.gameObject.GetComponent<PowerfullZombieMovement2>().speed1;
 			this.gameObject.GetComponent<PowerfullZombieMovement2>().TakeColliderInfo = true;
+			this.gameObject.GetComponent<PowerfullZombieMovement2>().WaiteStarted = false;
+			this.gameObject.GetComponent<PowerfullZombieMovement2>().delay = 0;
 			this.gameObject.GetComponent<PowerfullZombieMovement2>().NearToTarget = false;
 			this.gameObject.GetComponent<PowerfullZombieMovement2>().FollowTargetBool = false;
 			this.gameObject.GetComponent<PowerfullZombieMovement2>().PlayerKillDist = 4;

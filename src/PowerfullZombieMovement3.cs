@@ -44,6 +44,7 @@ public class PowerfullZombieMovement3 : MonoBehaviour
 	public float Height;
 	public int DieChancesOnBomb;
 	public bool StartBool;
+	public bool WaiteStarted;
 	public PowerfullZombieMovement3()
 	{
 		this.speed = 2;
@@ -171,7 +172,11 @@ public class PowerfullZombieMovement3 : MonoBehaviour
 		{
 			this.StopZombie();
 			this.animation.Play("Crawl");
-			this.StartCoroutine(this.Waite());
+			if (!this.WaiteStarted)
+			{
+				this.WaiteStarted = true;
+				this.StartCoroutine(this.Waite());
+			}
 		}
 		if (this.ZombieAnimationNo == 7 && !(this.killdelay > 2))
 		{
@@ -261,6 +266,8 @@ public class PowerfullZombieMovement3 : MonoBehaviour
 			this.gameObject.GetComponent<PowerfullZombieMovement3>().ComeToTarget = true;
 			this.gameObject.GetComponent<PowerfullZombieMovement3>().speed = this.gameObject.GetComponent<PowerfullZombieMovement3>().speed1;
 			this.gameObject.GetComponent<PowerfullZombieMovement3>().TakeColliderInfo = true;
+			this.gameObject.GetComponent<PowerfullZombieMovement3>().WaiteStarted = false;
+			this.gameObject.GetComponent<PowerfullZombieMovement3>().delay = 0;
 			this.gameObject.GetComponent<PowerfullZombieMovement3>().NearToTarget = false;
 			this.gameObject.GetComponent<PowerfullZombieMovement3>().FollowTargetBool = false;
 			this.gameObject.GetComponent<PowerfullZombieMovement3>().PlayerKillDist = 4;

@@ -36,6 +36,7 @@ public class PowerfullZombieMovement4 : MonoBehaviour
 	public float Height;
 	public int DieChancesOnBomb;
 	public bool StartBool;
+	public bool WaiteStarted;
 	public PowerfullZombieMovement4()
 	{
 		speed = 2;
@@ -171,7 +172,11 @@ public class PowerfullZombieMovement4 : MonoBehaviour
 		{
 			StopZombie();
 			GetComponent<Animation>().Play("Crawl");
-			StartCoroutine(Waite());
+			if (!WaiteStarted)
+			{
+				WaiteStarted = true;
+				StartCoroutine(Waite());
+			}
 		}
 		if (ZombieAnimationNo == 7 && killdelay <= 2)
 		{
@@ -265,6 +270,8 @@ public class PowerfullZombieMovement4 : MonoBehaviour
 			((PowerfullZombieMovement4)(gameObject.GetComponent(typeof(PowerfullZombieMovement4)))).ComeToTarget = true;
 			((PowerfullZombieMovement4)(gameObject.GetComponent(typeof(PowerfullZombieMovement4)))).speed = ((PowerfullZombieMovement4)(gameObject.GetComponent(typeof(PowerfullZombieMovement4)))).speed1;
 			((PowerfullZombieMovement4)(gameObject.GetComponent(typeof(PowerfullZombieMovement4)))).TakeColliderInfo = true;
+			((PowerfullZombieMovement4)(gameObject.GetComponent(typeof(PowerfullZombieMovement4)))).WaiteStarted = false;
+			((PowerfullZombieMovement4)(gameObject.GetComponent(typeof(PowerfullZombieMovement4)))).delay = 0;
 			((PowerfullZombieMovement4)(gameObject.GetComponent(typeof(PowerfullZombieMovement4)))).NearToTarget = false;
 			((PowerfullZombieMovement4)(gameObject.GetComponent(typeof(PowerfullZombieMovement4)))).FollowTargetBool = false;
 			((PowerfullZombieMovement4)(gameObject.GetComponent(typeof(PowerfullZombieMovement4)))).PlayerKillDist = 4;

@@ -36,6 +36,7 @@ public class PowerfullZombieMovement5 : MonoBehaviour
 	public float Height;
 	public int DieChancesOnBomb;
 	public bool StartBool;
+	public bool WaiteStarted;
 	public PowerfullZombieMovement5()
 	{
 		speed = 2;
@@ -171,7 +172,11 @@ public class PowerfullZombieMovement5 : MonoBehaviour
 		{
 			StopZombie();
 			GetComponent<Animation>().Play("Crawl");
-			StartCoroutine(Waite());
+			if (!WaiteStarted)
+			{
+				WaiteStarted = true;
+				StartCoroutine(Waite());
+			}
 		}
 		if (ZombieAnimationNo == 7 && killdelay <= 2)
 		{
@@ -265,6 +270,8 @@ public class PowerfullZombieMovement5 : MonoBehaviour
 			((PowerfullZombieMovement5)(gameObject.GetComponent(typeof(PowerfullZombieMovement5)))).ComeToTarget = true;
 			((PowerfullZombieMovement5)(gameObject.GetComponent(typeof(PowerfullZombieMovement5)))).speed = ((PowerfullZombieMovement5)(gameObject.GetComponent(typeof(PowerfullZombieMovement5)))).speed1;
 			((PowerfullZombieMovement5)(gameObject.GetComponent(typeof(PowerfullZombieMovement5)))).TakeColliderInfo = true;
+			((PowerfullZombieMovement5)(gameObject.GetComponent(typeof(PowerfullZombieMovement5)))).WaiteStarted = false;
+			((PowerfullZombieMovement5)(gameObject.GetComponent(typeof(PowerfullZombieMovement5)))).delay = 0;
 			((PowerfullZombieMovement5)(gameObject.GetComponent(typeof(PowerfullZombieMovement5)))).NearToTarget = false;
 			((PowerfullZombieMovement5)(gameObject.GetComponent(typeof(PowerfullZombieMovement5)))).FollowTargetBool = false;
 			((PowerfullZombieMovement5)(gameObject.GetComponent(typeof(PowerfullZombieMovement5)))).PlayerKillDist = 4;

@@ -88,7 +88,7 @@ public class LevelTests
 		Assert.Equal(Play.FullHealth, GameController.health);
 		Assert.Equal(0, game.MadicationCounter);
 
-		play.Do(Tap.Pause, Tap.Resume, "wait 0.1", Tap.Madication, "wait 0.1");
+		play.Do(Tap.Pause, Tap.Resume, "wait 2.5", Tap.Madication, "wait 0.1");
 		Assert.True(GameController.health < Play.FullHealth);
 		Assert.Equal((1, 50), (game.MadicationCounter, game.TotalReward));
 		Assert.True(Play.Label("$50"));

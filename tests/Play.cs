@@ -55,6 +55,17 @@ public sealed class Play : IDisposable
 			Do("aim " + target, Tap.Fire, "wait 0.32");
 	}
 
+	// The body keeps its place for the next half second.
+	public void LiesStill(Transform body)
+	{
+		Vector3 at = body.position;
+		for (int i = 0; i < 5; i++)
+		{
+			Do("wait 0.1");
+			Assert.Equal(at, body.position);
+		}
+	}
+
 	public void Dispose()
 	{
 		Console.SetOut(console);

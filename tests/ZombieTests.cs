@@ -20,6 +20,9 @@ public class ZombieTests
 		Assert.Equal(Play.FullHealth - 3 * walk.HealthDecreaseValue, GameController.health);
 		play.Do("wait 1.8");
 		Assert.True(Play.Drawn("PlayerKill"));
+		play.Do("wait 1.2");
+		Assert.Equal(Play.FullHealth - 6 * walk.HealthDecreaseValue, GameController.health);
+		Assert.True(zombie.animation.IsPlaying("attack02"));
 
 		play.Do("aim Zombie2", Tap.Fire, "wait 0.02");
 		Assert.True(zombie.animation.IsPlaying("damage"));
@@ -50,6 +53,12 @@ public class ZombieTests
 		play.Do("wait 3.2");
 		Assert.True(fallen.DieChances <= 0);
 		Assert.Equal(0f, fallen.speed);
+		play.LiesStill(fallen.transform);
+
+		play.Do(Tap.Grenade, "wait 0.5");
+		Object.Instantiate(Play.Game.Grenade.GetComponent<Grenade>().BombExplosion, risen.transform.position, Quaternion.identity);
+		play.Do("wait 0.1");
+		Assert.Equal(0, risen.DieChances);
 	}
 
 	[Theory]
@@ -60,7 +69,7 @@ public class ZombieTests
 	[InlineData(5)]
 	[InlineData(6)]
 	[InlineData(7)]
-	public void EachPowerfullZombieOnceWokenWalksToThePlayerAndAttacks(int stage)
+	public void EachPowerfullZombieOnceWokenWalksToThePlayerAttacksAndOnceKilledLiesStill(int stage)
 	{
 		using var play = Play.Level(0, stage);
 		var wake = Play.Find("Activecharacter").GetComponent<ZombieActive>();
@@ -73,6 +82,13 @@ public class ZombieTests
 		Assert.True(big.animation.IsPlaying("walk01") || big.animation.IsPlaying("Walk01"));
 		play.Do("wait 10");
 		Assert.True(GameController.health <= Play.FullHealth - 4 * 5);
+		Assert.True(big.animation.IsPlaying("attack02") || big.animation.IsPlaying("Attack01"));
+
+		// as when the stage's zombies have all been killed: the big one does not rise again
+		Play.Game.StageZombiesQuantity = 0;
+		play.Shoot(big.name, Play.Game.BigZombieDieChances);
+		play.Do("wait 3.6");
+		play.LiesStill(big.transform);
 	}
 
 	[Fact]
