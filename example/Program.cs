@@ -31,7 +31,7 @@ public static class Host
 			Console.WriteLine("Quit");
 	}
 
-	// Before any script's class is touched: their static fields read the screen's size.
+	// Before the first scene is built: the scripts read the screen's size and the frame time.
 	public static void Setup()
 	{
 		Screen.width = Width;

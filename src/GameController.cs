@@ -152,14 +152,14 @@ public class GameController : MonoBehaviour
 	
 	
 	
-	public static float ScreenWidth = Screen.width;
-	public static float ScreenHeight = Screen.height;
+	public static float ScreenWidth;
+	public static float ScreenHeight;
 	
 	public bool ZombieHeadBool;
 	public int HeadShoot;
 	public static Rect HeadShootRect;
-	public static float HeadShootRectW = Screen.width / 6.270f;
-	public static float HeadShootRectH = Screen.height / 6.427273f;
+	public static float HeadShootRectW;
+	public static float HeadShootRectH;
 	public Texture HeadShootTexture;
 	public float delay1 = 0.2f;
 	public int HeadShotCount;
@@ -178,9 +178,9 @@ public class GameController : MonoBehaviour
 	public GUIStyle BonusSize;
 	public Texture BonusTexture;
 	
-	public static float ReloadMoney_yaxis = Screen.height / 1.99f;
-	public static float MadicationMoney_yaxis = Screen.height / 5.97f;
-	public static float GrenadeMoney_yaxis = Screen.height / 1.3266f;
+	public static float ReloadMoney_yaxis;
+	public static float MadicationMoney_yaxis;
+	public static float GrenadeMoney_yaxis;
 	
 	public GUIStyle BigZombieDieChancesSize;
 	public static Rect BigZombieDieChancesRect;
@@ -238,6 +238,13 @@ public class GameController : MonoBehaviour
 	// Use this for initialization
 	public virtual void Awake ()
 	{		
+		ScreenWidth = Screen.width;
+		ScreenHeight = Screen.height;
+		HeadShootRectW = Screen.width / 6.270f;
+		HeadShootRectH = Screen.height / 6.427273f;
+		ReloadMoney_yaxis = Screen.height / 1.99f;
+		MadicationMoney_yaxis = Screen.height / 5.97f;
+		GrenadeMoney_yaxis = Screen.height / 1.3266f;
 	}
 	
 	public static bool TouchReload;

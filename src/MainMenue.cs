@@ -40,7 +40,7 @@ public int TotalPocketReward=100;
  public int RandomStageRoll=2;
 //Loacked Upgrade Sinages
 
- public static float MissionLoackedY_Axis=Screen.height/1.99f;
+ public static float MissionLoackedY_Axis;
  public GUIStyle MissionLoacked;
  public bool MissionLoackedBool;
 
@@ -50,7 +50,7 @@ public AdmobMIRETRA_Interstitial AdmobMIRETRA_InterstitialObject;
 // Use this for initialization
  public void Awake()
 {
-
+ MissionLoackedY_Axis=Screen.height/1.99f;
 }
 void Start () {
 AdmobMIRETRAObject=(AdmobMIRETRA)GameObject.Find("AdmobMIRETRAObject").GetComponent(typeof(AdmobMIRETRA));

@@ -57,7 +57,7 @@ public class MenueStore : MonoBehaviour {
 	[System.NonSerialized]
 	public static Rect  BulletsQuantityRect ;
 	public GUIStyle NoMoneySize;
-	public float NoMoneyY=(Screen.height/2.17f);
+	public float NoMoneyY;
 	public bool NoMoneyBool;
 	
 	public AudioClip[] StoreSounds;
@@ -80,6 +80,8 @@ public class MenueStore : MonoBehaviour {
 		SaveStoreRecords();
 		
 		DefaultValues();
+		
+		NoMoneyY=(Screen.height/2.17f);
 		
 		
 		MainBackgrountRect =new Rect(0,0,Screen.width,Screen.height);
