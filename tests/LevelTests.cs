@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Jobs G1-G11: playing a level (GameController on "Main Camera").
+// Playing a level (GameController on "Main Camera").
 public class LevelTests
 {
 	// Once the level's first 0.2 s are over, two shots each.

@@ -3,7 +3,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// Jobs M1-M6, S1-S3, T1-T2: the main menu, the stage screen and the store (scene 0).
+// The main menu, the stage screen and the store (scene 0).
 public class MenuTests
 {
 	[Fact]

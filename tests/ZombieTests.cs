@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs Z1-Z4: the zombies, the grenade's blast and the small scripts.
+// The zombies, the grenade's blast and the small scripts.
 public class ZombieTests
 {
 	[Fact]
