@@ -383,9 +383,9 @@ public class GameController : MonoBehaviour
 		TimeSize.fontSize = (int)(Screen.height / 17.05714f);		
 		BulletSize.fontSize =(int) (Screen.height / 17.05714f);
 		UsedBullets.fontSize =(int)(Screen.height / 17.05714f);
-		if(Arcadeboolean)MadicationCounterSize.fontSize =(int)1;else
+		if(Arcadeboolean)MadicationCounterSize.fontSize =1;else
 		MadicationCounterSize.fontSize = (int)(Screen.height / 23.88f);
-		if(Arcadeboolean)GrenadeCounterSize.fontSize =(int)1;else
+		if(Arcadeboolean)GrenadeCounterSize.fontSize =1;else
 		GrenadeCounterSize.fontSize = (int)(Screen.height / 29.85f);
 		
 		Mysterious.fontSize =(int)(Screen.height / 19.9f);
@@ -469,12 +469,9 @@ public class GameController : MonoBehaviour
 		}
 		
 		if (CameraJerkBool) {
-			float ad = transform.position.y + 0.2f;
-			Vector3 fty = transform.position;
-			float fd;
-			fty.y = fd = ad;
-			Vector3 vg;
-			transform.position = vg = fty;
+			Vector3 position = transform.position;
+			position.y += 0.2f;
+			transform.position = position;
 			delay = 0.01f;
 			CameraJerkBool = false;
 			CameraJerkBool1 = true;
@@ -482,12 +479,9 @@ public class GameController : MonoBehaviour
 		
 		if (CameraJerkBool1) {
 			if (delay <= 0) {
-				float ad = transform.position.y - 0.2f;
-				Vector3 fty = transform.position;
-				float fd;
-				fty.y = fd = ad;
-				Vector3 vg;
-				transform.position = vg = fty;
+				Vector3 position = transform.position;
+				position.y -= 0.2f;
+				transform.position = position;
 				CameraJerkBool = false;
 				CameraJerkBool1 = false;
 			}
@@ -503,44 +497,42 @@ public class GameController : MonoBehaviour
 			
 			#region head shoot
 			if (hit.collider.tag == "ZombieHead") {
-				GameObject Obj4 = hit.collider.gameObject;	
-				Transform zoom = Obj4.transform.root;
-				GameObject mnb22 =  (GameObject) zoom.transform.gameObject;
+				GameObject HitZombie = hit.collider.transform.root.gameObject;
 				
-				if(mnb22.name == "Zombie1"){
+				if(HitZombie.name == "Zombie1"){
 					((ZombieMovement)GameObject.Find("Zombie1").GetComponent(typeof(ZombieMovement))).DieChances = 0;
 					HeadShoot = 1;
 				}
 				
-				if(mnb22.name == "Zombie2"){
+				if(HitZombie.name == "Zombie2"){
 					((ZombieMovement)GameObject.Find("Zombie2").GetComponent(typeof(ZombieMovement))).DieChances = 0;
 					HeadShoot = 2;}
 				
-				if(mnb22.name == "Zombie3"){
+				if(HitZombie.name == "Zombie3"){
 					((ZombieMovement)GameObject.Find("Zombie3").GetComponent(typeof(ZombieMovement))).DieChances = 0;
 					HeadShoot = 3;}
 				
-				if(mnb22.name == "Zombie4"){
+				if(HitZombie.name == "Zombie4"){
 					((ZombieMovement)GameObject.Find("Zombie4").GetComponent(typeof(ZombieMovement))).DieChances = 0;
 					HeadShoot = 4;}
 				
-				if(mnb22.name == "Zombie5"){
+				if(HitZombie.name == "Zombie5"){
 					((ZombieMovement)GameObject.Find("Zombie5").GetComponent(typeof(ZombieMovement))).DieChances = 0;
 					HeadShoot = 5;}
 				
-				if(mnb22.name == "Zombie6"){
+				if(HitZombie.name == "Zombie6"){
 					((ZombieMovement)GameObject.Find("Zombie6").GetComponent(typeof(ZombieMovement))).DieChances = 0;
 					HeadShoot = 6;}
 				
-				if(mnb22.name == "Zombie7"){
+				if(HitZombie.name == "Zombie7"){
 					((ZombieMovement)GameObject.Find("Zombie7").GetComponent(typeof(ZombieMovement))).DieChances = 0;
 					HeadShoot = 7;}
 				
-				if(mnb22.name == "Zombie8"){
+				if(HitZombie.name == "Zombie8"){
 					((ZombieMovement)GameObject.Find("Zombie8").GetComponent(typeof(ZombieMovement))).DieChances = 0;
 					HeadShoot = 8;}
 				
-				if(mnb22.name == "Zombie9"){
+				if(HitZombie.name == "Zombie9"){
 					((ZombieMovement)GameObject.Find("Zombie9").GetComponent(typeof(ZombieMovement))).DieChances = 0;
 					HeadShoot = 9;}
 				
@@ -1205,9 +1197,7 @@ public class GameController : MonoBehaviour
 			
 			KillsCounterRect = new Rect (Screen.width / 1.6070588f, Screen.height / 2.5956f, Screen.width / 6.83f, Screen.height / 11.94f); 
 			RewardRect = new Rect (Screen.width / 1.6070588f, Screen.height / 1.4813f, Screen.width / 6.83f, Screen.height / 11.94f); 
-			int Fff = KillsCounter + HeadShotCount;
-			
-			GUI.Label (KillsCounterRect, string.Empty + Fff, KillsCounterSize);
+			GUI.Label (KillsCounterRect, string.Empty + (KillsCounter + HeadShotCount), KillsCounterSize);
 			
 			GUI.Label (RewardRect, "$ " + Reward, RewardSize);
 			
@@ -1339,9 +1329,7 @@ public class GameController : MonoBehaviour
 			KillsCounterRect = new Rect (Screen.width / 1.6070588f, Screen.height / 2.5956f, Screen.width / 6.83f, Screen.height / 11.94f); 
 			RewardRect = new Rect (Screen.width / 1.6070588f, Screen.height / 1.4813f, Screen.width / 6.83f, Screen.height / 11.94f); 
 			
-			int ff = KillsCounter + HeadShotCount;
-			
-			GUI.Label (KillsCounterRect, string.Empty + ff, KillsCounterSize);
+			GUI.Label (KillsCounterRect, string.Empty + (KillsCounter + HeadShotCount), KillsCounterSize);
 			
 			GUI.Label (RewardRect, "$ " + 0, RewardSize);
 			
@@ -1780,8 +1768,8 @@ public class GameController : MonoBehaviour
 	
 	public virtual void BloodParticle ()
 	{
-		GameObject obj11 = (GameObject)Instantiate (ZombieBloodParticl, new Vector3 (hit.point.x, hit.point.y - 1, hit.point.z), Quaternion.identity);
-		Destroy (obj11, 0.6f);
+		GameObject Blood = (GameObject)Instantiate (ZombieBloodParticl, new Vector3 (hit.point.x, hit.point.y - 1, hit.point.z), Quaternion.identity);
+		Destroy (Blood, 0.6f);
 	}
 	
 	public virtual void StopBigZombies()
