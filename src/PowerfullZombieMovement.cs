@@ -65,12 +65,12 @@ public class PowerfullZombieMovement : MonoBehaviour {
 		{
 		delay=delay-Time.deltaTime;killdelay=killdelay-Time.deltaTime;StartBool=false;	
 		}
-		float gr=-0.08f;	
-		transform.position= new Vector3 (transform.position.x,gr,transform.position.z);
-		Quaternion tra =  transform.rotation;
-		int mm=350;
-		tra.x= mm;
-		transform.rotation = tra;
+		float groundHeight=-0.08f;	
+		transform.position= new Vector3 (transform.position.x,groundHeight,transform.position.z);
+		Quaternion rotation =  transform.rotation;
+		int tiltX=350;
+		rotation.x= tiltX;
+		transform.rotation = rotation;
 		transform.LookAt(target);// look to target
 		step =speed* Time.deltaTime; // step
 		transform.position = Vector3.MoveTowards(transform.position, target.position, step);  // move to target
@@ -188,9 +188,6 @@ public class PowerfullZombieMovement : MonoBehaviour {
 
 	public virtual void OnParticleCollision(GameObject collision){
 		if((gameObject.tag=="BigZombie")&&(delay<=0)){
-				Rigidbody rigidbody= collision.rigidbody;
-				Vector3 torque= new Vector3(6,350,319);
-				int force=800;
 				GetComponent<PowerfullZombieMovement>().DieChances=GetComponent<PowerfullZombieMovement>().DieChances-DieChancesOnBomb;
 				if(GetComponent<PowerfullZombieMovement>().DieChances<=0)
 				{
@@ -201,7 +198,6 @@ public class PowerfullZombieMovement : MonoBehaviour {
 					GameObject.Find("Main Camera").GetComponent<GameController>().KillsCounter=GameObject.Find("Main Camera").GetComponent<GameController>().KillsCounter+1;
 				GetComponent<PowerfullZombieMovement>().StopZombie();
 				
-				 Vector3 direction = Quaternion.Euler(torque) * transform.right;
 				GetComponent<PowerfullZombieMovement>().ZombieAnimationNo=6;
 				GetComponent<PowerfullZombieMovement>().delay=1000;//not to animate anymore
 				}

@@ -66,12 +66,12 @@ public class PowerfullZombieMovement1 : MonoBehaviour {
 		delay=delay-Time.deltaTime;killdelay=killdelay-Time.deltaTime;StartBool=false;	
 		}	
 	
-		float gr=-0.08f;		
-		transform.position= new Vector3 (transform.position.x,gr,transform.position.z);
-		Quaternion tra =  transform.rotation;
-		int mm=350;
-		tra.x= mm;
-		transform.rotation = tra;
+		float groundHeight=-0.08f;		
+		transform.position= new Vector3 (transform.position.x,groundHeight,transform.position.z);
+		Quaternion rotation =  transform.rotation;
+		int tiltX=350;
+		rotation.x= tiltX;
+		transform.rotation = rotation;
 		
 		transform.LookAt(target);// look to target
 		step =speed* Time.deltaTime; // step
@@ -186,9 +186,6 @@ public class PowerfullZombieMovement1 : MonoBehaviour {
 
 	public virtual void OnParticleCollision(GameObject collision){
 		if((gameObject.tag=="BigZombie")&&(delay<=0)){
-				Rigidbody rigidbody= collision.rigidbody;
-				Vector3 torque= new Vector3(6,350,319);
-				int force=800;
 				GetComponent<PowerfullZombieMovement1>().DieChances=GetComponent<PowerfullZombieMovement1>().DieChances-DieChancesOnBomb;
 				if(GetComponent<PowerfullZombieMovement1>().DieChances<=0)
 				{
@@ -199,7 +196,6 @@ public class PowerfullZombieMovement1 : MonoBehaviour {
 					GameObject.Find("Main Camera").GetComponent<GameController>().KillsCounter=GameObject.Find("Main Camera").GetComponent<GameController>().KillsCounter+1;
 				GetComponent<PowerfullZombieMovement1>().StopZombie();
 				
-				 Vector3 direction = Quaternion.Euler(torque) * transform.right;
 				GetComponent<PowerfullZombieMovement1>().ZombieAnimationNo=6;
 				GetComponent<PowerfullZombieMovement1>().delay=1000;//not to animate anymore
 				}

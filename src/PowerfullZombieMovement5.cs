@@ -252,13 +252,13 @@ public class PowerfullZombieMovement5 : MonoBehaviour
 			((GameController)(GameObject.Find("Main Camera").GetComponent(typeof(GameController)))).StageZombiesQuantity = ((GameController)(GameObject.Find("Main Camera").GetComponent(typeof(GameController)))).StageZombiesQuantity - 1;
 			gameObject.SetActive(false);
 			int spawnX = UnityEngine.Random.Range(-12, 8);
-			Vector3 componentInstance = gameObject.transform.position;
-			componentInstance.x = spawnX;
-			gameObject.transform.position = componentInstance;
+			Vector3 position = gameObject.transform.position;
+			position.x = spawnX;
+			gameObject.transform.position = position;
 			int spawnZ = UnityEngine.Random.Range(-20, -25);
-			Vector3 componentInstance1 = gameObject.transform.position;
-			componentInstance1.z = spawnZ;
-			gameObject.transform.position = componentInstance1;
+			position = gameObject.transform.position;
+			position.z = spawnZ;
+			gameObject.transform.position = position;
 			gameObject.SetActive(true);
 			CapsuleCollider capsuleCollider = (CapsuleCollider)(GetComponent(typeof(CapsuleCollider)));
 			capsuleCollider.radius = Radius;
@@ -281,13 +281,13 @@ public class PowerfullZombieMovement5 : MonoBehaviour
 		else
 		{
 			int spawnX = UnityEngine.Random.Range(-12, 8);
-			Vector3 componentInstance2 = gameObject.transform.position;
-			componentInstance2.x = spawnX;
-			gameObject.transform.position = componentInstance2;
+			Vector3 position = gameObject.transform.position;
+			position.x = spawnX;
+			gameObject.transform.position = position;
 			int spawnZ = UnityEngine.Random.Range(-20, -25);
-			Vector3 componentInstance3 = gameObject.transform.position;
-			componentInstance3.z = spawnZ;
-			gameObject.transform.position = componentInstance3;
+			position = gameObject.transform.position;
+			position.z = spawnZ;
+			gameObject.transform.position = position;
 			((PowerfullZombieMovement5)(gameObject.GetComponent(typeof(PowerfullZombieMovement5)))).speed = 0;
 			((PowerfullZombieMovement5)(gameObject.GetComponent(typeof(PowerfullZombieMovement5)))).ComeToTarget = false;
 			((PowerfullZombieMovement5)(gameObject.GetComponent(typeof(PowerfullZombieMovement5)))).FollowTargetBool = false;
