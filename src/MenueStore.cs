@@ -292,7 +292,7 @@ public class MenueStore : MonoBehaviour {
 			
 			
 			
-			if (GUI.RepeatButton(BackButtonRect , string.Empty , ( GUIStyle ) string.Empty))
+			if (GUI.RepeatButton(BackButtonRect , string.Empty , string.Empty))
 			{
 				
 				GUI.DrawTexture(BackButtonRect, StoreTextures[2]);
@@ -301,7 +301,7 @@ public class MenueStore : MonoBehaviour {
 				ButtonDelay=1;
 			}
 			
-			if (GUI.RepeatButton(GrenadeBuyButtonRect , string.Empty , ( GUIStyle ) string.Empty))
+			if (GUI.RepeatButton(GrenadeBuyButtonRect , string.Empty , string.Empty))
 			{
 				
 				GUI.DrawTexture(GrenadeBuyButtonRect, StoreTextures[4]);
@@ -312,7 +312,7 @@ public class MenueStore : MonoBehaviour {
 			}
 			
 			
-			if (GUI.RepeatButton(MadicationBuyButtonRect , string.Empty , ( GUIStyle ) string.Empty))
+			if (GUI.RepeatButton(MadicationBuyButtonRect , string.Empty , string.Empty))
 			{
 				
 				GUI.DrawTexture(MadicationBuyButtonRect, StoreTextures[6]);
@@ -323,7 +323,7 @@ public class MenueStore : MonoBehaviour {
 			}
 			
 			
-			if (GUI.RepeatButton(BulletsBuyButtonRect , string.Empty , ( GUIStyle ) string.Empty))
+			if (GUI.RepeatButton(BulletsBuyButtonRect , string.Empty , string.Empty))
 			{
 				
 				GUI.DrawTexture(BulletsBuyButtonRect, StoreTextures[8]);
