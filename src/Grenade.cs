@@ -25,12 +25,12 @@ public AudioClip ExplosionSound;
 		{
 			Destroy(gameObject,2.1f);
 			GrenadeBool=false;
-			StartCoroutine(hello());
+			StartCoroutine(Explode());
 	}
 	}
-	IEnumerator  hello() {
+	IEnumerator  Explode() {
 		yield return new WaitForSeconds(ExplosionWaite);
-		GameObject Explosion = (GameObject)Instantiate(BombExplosion,transform.position, Quaternion.identity);
+		Instantiate(BombExplosion,transform.position, Quaternion.identity);
 		
 	}
 }
